@@ -5,7 +5,7 @@ public class UIAnimations : MonoBehaviour {
 
 	public GameObject checkpoint;
 	public GameObject wrongCheckpoint;
-	private bool immune;
+	private int immune;
 	public float immuneTime = 5f;
 		
 	void OnEnable ()
@@ -27,7 +27,7 @@ public class UIAnimations : MonoBehaviour {
 	{
 		// Notices arriving within immuneTime of the last notice or car spawn are dropped, not
 		// queued.
-		if (immune)
+		if (immune > 0)
 			return;
 		
 		checkpoint.SetActive(true);
@@ -42,7 +42,7 @@ public class UIAnimations : MonoBehaviour {
 
 	public void playWrongCheckpoint ()
 	{
-		if (immune)
+		if (immune > 0)
 			return;
 		wrongCheckpoint.SetActive(true);
 		StartCoroutine(StartImmune());
@@ -50,8 +50,8 @@ public class UIAnimations : MonoBehaviour {
 	
 	IEnumerator StartImmune ()
 	{
-		immune = true;
+		immune++;
 		yield return new WaitForSeconds(immuneTime);
-		immune = false;
+		immune--;
 	}
 }
